@@ -1,0 +1,44 @@
+using UnityEngine;
+using UnityEngine.Pool;
+
+/// <summary>
+/// Trail bullet that stays where placed and returns to its pool after about 90 frames or on reset.
+/// </summary>
+public class bullet_b5_1_1 : MonoBehaviour
+{
+	public ObjectPool<GameObject> e12_2_sub_bl_pool;
+    private float speed;
+	private Vector2 move_delta;
+	private int graze_flag;//1
+	private int cnt;
+
+    void Start()//--はじめに
+    {
+        graze_flag = 1;
+        // Speed is zero, so the trail never moves.
+        speed = GM.instance.e_bl_base_spd * 0.0f;
+    }
+    
+    void Update()//--毎フレーム実行
+    {
+    	//弾が画面外に出たら消す--
+        if(transform.position.x > 900 ||transform.position.x < -100||transform.position.y > 900||transform.position.y < -100 || GM.instance.count < 180 || GM.instance.char_muteki_cnt > 0 || GM.instance.result_flag != 0 || cnt > 90){
+
+			// graze_flag and cnt are cleared before release so the next Get starts fresh, as Start
+			// runs only once.
+			graze_flag = 1;
+			cnt = 0;
+        	e12_2_sub_bl_pool.Release (gameObject);
+         }
+         cnt ++;
+
+    	graze_add();
+    }
+
+    void graze_add(){
+	   	if(((transform.position.x - GM.instance.char_position.x)*(transform.position.x - GM.instance.char_position.x) + (transform.position.y - GM.instance.char_position.y)*(transform.position.y - GM.instance.char_position.y))<=900f && graze_flag == 1){
+	    	GM.instance.graze ++;
+	    	graze_flag = 0;
+	    }
+    }
+}

@@ -1,0 +1,76 @@
+using UnityEngine;
+using UnityEngine.Pool;
+
+/// <summary>
+/// Bullet that wobbles as it flies, dropping a trail piece from its pool every frame.
+/// </summary>
+public class bullet_b5_5 : MonoBehaviour
+{
+	public GameObject b12_1_sub = null;
+	public ObjectPool<GameObject> e12_1_bl_pool;
+
+	private ObjectPool<GameObject> e12_1_sub_bl_pool;
+
+	private float speed;
+	private Vector2 move_delta;
+	private int graze_flag;//1
+	   
+	int cnt;
+
+    void Start()//--はじめに
+    {
+    	b12_1_sub = GameObject.Find("b5_5_1");
+
+    	e12_1_sub_bl_pool = new ObjectPool<GameObject>(			
+										createFunc: () => {
+											GameObject newObj = Instantiate(b12_1_sub, GM.instance.char_position, GM.instance.e_bl_angle);
+	        								bullet_b5_5_1 bl = newObj.AddComponent<bullet_b5_5_1>();
+											bl.e12_1_sub_bl_pool = e12_1_sub_bl_pool;
+											return newObj;
+										},
+										actionOnGet: (target) => target.SetActive(true),
+										actionOnRelease: (target) => target.SetActive(false),
+										actionOnDestroy: (target) => Destroy(target),
+										collectionCheck: true,
+										defaultCapacity: 2000,
+										maxSize: 2000);
+
+
+        graze_flag = 1;
+        speed = GM.instance.e_bl_base_spd * 1.8f;
+    }
+    
+    void Update()//--毎フレーム実行
+    {
+    	//--軌跡--
+    	gameObject.transform.Rotate(new Vector3(0, 0, 10*Mathf.Sin((cnt % 360)*6)));
+
+	    move_delta = new Vector2(speed * Mathf.Cos(transform.rotation.eulerAngles.z * Mathf.PI/180), speed * Mathf.Sin(transform.rotation.eulerAngles.z * Mathf.PI/180));
+	    transform.Translate(move_delta);
+	    
+	    // A trail piece is drawn each frame, so a long-lived bullet can use up to 2000 pooled
+	    // pieces.
+	    GameObject sub_bl = e12_1_sub_bl_pool.Get();
+	    sub_bl.transform.position = gameObject.transform.position;
+		sub_bl.transform.eulerAngles = new Vector3(0, 0, 0);
+
+        //弾が画面外に出たら消す--
+        if(transform.position.x > 1200 ||transform.position.x < -400||transform.position.y > 1200||transform.position.y < 0 || GM.instance.count < 180 || GM.instance.char_muteki_cnt > 0 || GM.instance.result_flag != 0){
+
+			cnt = 0;
+			graze_flag = 1;
+
+        	e12_1_bl_pool.Release (gameObject);
+         }
+		   
+		cnt ++;
+		graze_add();
+    }
+
+    void graze_add(){
+	   	if(((transform.position.x - GM.instance.char_position.x)*(transform.position.x - GM.instance.char_position.x) + (transform.position.y - GM.instance.char_position.y)*(transform.position.y - GM.instance.char_position.y))<=900f && graze_flag == 1){
+	    	GM.instance.graze ++;
+	    	graze_flag = 0;
+	    }
+    }
+}
