@@ -575,6 +575,8 @@ public class blshoot_enemy : MonoBehaviour
 		//フレーム処理
 		void Update()
 		{
+			// Published like char_position: the star of chart 16 spreads out from this point.
+			GM.instance.enemy_position = transform.position;
 
 			//リザルトに入ったら撃たない
 			if (GM.instance.result_flag == 0)
@@ -758,6 +760,15 @@ public class blshoot_enemy : MonoBehaviour
 				{
 					enemy_bullet30();
 				}
+			}
+		}
+
+		// The player's shots hit the enemy as atarihantei takes the ship's hits: 10 HP a shot.
+		void OnTriggerEnter2D(Collider2D collision)
+		{
+			if (collision.tag == "char_bullet")
+			{
+				GM.instance.enemyHP -= 10;
 			}
 		}
 

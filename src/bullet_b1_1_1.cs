@@ -82,7 +82,7 @@ public class bullet_b1_1_1 : MonoBehaviour {
             e10_bl_pool.Release(this.gameObject);
         }
 
-        if (this.transform.position.x > 900 || this.transform.position.x < -100 || this.transform.position.y > 900 || this.transform.position.y < -100
+        else if (this.transform.position.x > 900 || this.transform.position.x < -100 || this.transform.position.y > 900 || this.transform.position.y < -100
         || GM.instance.count < 180 || GM.instance.char_muteki_cnt > 0 || GM.instance.result_flag != 0) {
             speed = GM.instance.e_bl_base_spd * 1.2f;
             cnt = 0;
