@@ -60,8 +60,7 @@ namespace UnityEngine
 
         public static void DontDestroyOnLoad(Object target)
         {
-            var game_object = target as GameObject ?? (target as Component)?.gameObject;
-            if (game_object != null) game_object.persistent = true;
+            if (target is GameObject game_object) game_object.persistent = true;
         }
     }
 
