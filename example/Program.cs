@@ -37,6 +37,10 @@ static class Program
             $"char_num {gm.char_num}, char_bomb {gm.char_bomb}, graze {gm.graze}, result_flag {gm.result_flag}, char_muteki_cnt {gm.char_muteki_cnt}");
         var (x, y) = Window.position();
         Console.WriteLine($"window: ({x}, {y}), " + (Window.borderless() ? "borderless" : "with its caption"));
+        var ship = GameObject.Find("char");
+        if (ship != null) Console.WriteLine($"ship: ({Math.Round(ship.transform.position.x)}, {Math.Round(ship.transform.position.y)})");
+        Console.WriteLine("on the field: " + string.Join(", ", Engine.objects.Where(game_object => game_object.activeSelf && game_object.name.EndsWith("(Clone)") && game_object.GetComponent<GM>() == null)
+            .GroupBy(game_object => game_object.name).OrderBy(group => group.Key, StringComparer.Ordinal).Select(group => group.Key + " x" + group.Count())));
         Console.WriteLine("enemy bullets live: " + Scenes.enemy_bullets());
         Console.WriteLine("sounds: " + string.Join(", ", AudioSource.played.GroupBy(name => name).Select(group => group.Key + " x" + group.Count())));
         Console.WriteLine("exceptions: " + Engine.exceptions);
