@@ -1,6 +1,7 @@
 // The game's start. Unity is not here: this does the host's part (see README) and prints what the
 // screen would show.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -39,11 +40,14 @@ static class Program
         Console.WriteLine($"window: ({x}, {y}), " + (Window.borderless() ? "borderless" : "with its caption"));
         var ship = GameObject.Find("char");
         if (ship != null) Console.WriteLine($"ship: ({Math.Round(ship.transform.position.x)}, {Math.Round(ship.transform.position.y)})");
-        Console.WriteLine("on the field: " + string.Join(", ", Engine.objects.Where(game_object => game_object.activeSelf && game_object.name.EndsWith("(Clone)") && game_object.GetComponent<GM>() == null)
-            .GroupBy(game_object => game_object.name).OrderBy(group => group.Key, StringComparer.Ordinal).Select(group => group.Key + " x" + group.Count())));
+        Console.WriteLine("on the field: " + counts(Scenes.on_field().Select(game_object => game_object.name).OrderBy(name => name, StringComparer.Ordinal)));
         Console.WriteLine("enemy bullets live: " + Scenes.enemy_bullets());
-        Console.WriteLine("sounds: " + string.Join(", ", AudioSource.played.GroupBy(name => name).Select(group => group.Key + " x" + group.Count())));
+        Console.WriteLine("sounds: " + counts(AudioSource.played));
         Console.WriteLine("exceptions: " + Engine.exceptions);
         return 0;
     }
+
+    // "NAME xN, ..." in the order the names first come.
+    static string counts(IEnumerable<string> names) =>
+        string.Join(", ", names.GroupBy(name => name).Select(group => group.Key + " x" + group.Count()));
 }

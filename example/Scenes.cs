@@ -20,7 +20,6 @@ public static class Scenes
     static readonly GameObject sub_lz_2 = laser<bullet_lz_W_3>("sub_lz_2");
     static readonly GameObject lz_enemy_line_1 = warning_line_1();
     static readonly GameObject lz_enemy_line_2 = warning_line_2();
-    static readonly GameObject gm = gm_prefab();
 
     // Opens the game window and builds the first scene, as the player does at start.
     public static void start(string scene)
@@ -33,7 +32,10 @@ public static class Scenes
 
     static void build(string scene)
     {
-        UnityEngine.Object.Instantiate(gm, new Vector3(), Quaternion.identity);
+        // The scene's GM; the one kept from an earlier scene removes it.
+        var manager = new GameObject("GM").AddComponent<GM>();
+        manager.lz_W = lz_enemy_line_1;
+        manager.lz_W_1 = lz_enemy_line_2;
         if (scene == "MENU") build_menu();
         if (scene == "TITLE") build_title();
         if (scene == "CREDIT") new GameObject("CREDIT").AddComponent<CREDIT>();
@@ -66,9 +68,12 @@ public static class Scenes
         if (keys.Length > 0) Engine.Frame();
     }
 
+    // The active objects made from prefabs: shots, bullets, lasers, warning lines, background layers.
+    public static IEnumerable<GameObject> on_field() =>
+        Engine.objects.Where(game_object => game_object.activeSelf && game_object.name.EndsWith("(Clone)"));
+
     // Pooled shots and lasers in play; the scene's look-up objects are left out.
-    public static int enemy_bullets() =>
-        Engine.objects.Count(game_object => game_object.activeSelf && game_object.tag == "enemy_bullet" && game_object.name.EndsWith("(Clone)"));
+    public static int enemy_bullets() => on_field().Count(game_object => game_object.tag == "enemy_bullet");
 
     // STAGE_rank.cs: "TOPのrankingで使用".
     static void build_menu()
@@ -159,15 +164,6 @@ public static class Scenes
         stage_text.gameObject.AddComponent<STAGE_ap>().stage_tex = stage_text;
         text("STAGE_CLEAR").gameObject.AddComponent<STAGE_CLEAR>();
         text("TEXT_syougou").gameObject.AddComponent<TEXT_syougou>();
-    }
-
-    static GameObject gm_prefab()
-    {
-        var prefab = Engine.Prefab("GM");
-        var manager = prefab.AddComponent<GM>();
-        manager.lz_W = lz_enemy_line_1;
-        manager.lz_W_1 = lz_enemy_line_2;
-        return prefab;
     }
 
     static GameObject body(string name, Vector2 position, float radius)
