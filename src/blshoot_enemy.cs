@@ -1836,24 +1836,24 @@ public class blshoot_enemy : MonoBehaviour
 				pattern_hp[0] = 20;
 			}
 
-			// These three ifs are not chained with else. The final if/else always overwrites slot
-			// 1, so the result is 120 at 1000 HP or more and 60 below.
+			// The warning lines come every 240 frames at 7000 HP or more, then 180, 150, 120, and
+			// 60 below 1000.
 			if (GM.instance.enemyHP >= 7000)
 			{
 				pattern_hp[1] = 240;
 			}
 
-			if (GM.instance.enemyHP >= 5000)
+			else if (GM.instance.enemyHP >= 5000)
 			{
 				pattern_hp[1] = 180;
 			}
 
-			if (GM.instance.enemyHP >= 3000)
+			else if (GM.instance.enemyHP >= 3000)
 			{
 				pattern_hp[1] = 150;
 			}
 
-			if (GM.instance.enemyHP >= 1000)
+			else if (GM.instance.enemyHP >= 1000)
 			{
 				pattern_hp[1] = 120;
 			}
@@ -2443,7 +2443,7 @@ public class blshoot_enemy : MonoBehaviour
 			{
 				pt_flag = 0;
 			}
-			if (GM.instance.count >= 180 && pt_flag == pattern_hp[0])
+			if (GM.instance.count >= 180 && pt_flag <= pattern_hp[0])
 			{
 				Asource.PlayOneShot(bl_shoot);
 				vangle.x = -transform.position.x + GM.instance.char_position.x;
@@ -2452,7 +2452,7 @@ public class blshoot_enemy : MonoBehaviour
 				var bl_obj = e17_bl_pool.Get();
 				bl_obj.transform.position = gameObject.transform.position;
 				bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
-				pt_flag++;
+				pt_flag = pattern_hp[0] + 1;
 			}
 		}
 

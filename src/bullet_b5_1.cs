@@ -116,6 +116,7 @@ public class bullet_b5_1 : MonoBehaviour
 			graze_flag = 1;
 
         	e12_2_bl_pool.Release (gameObject);
+        	return;
          }
 		   
 		cnt ++;

@@ -29,6 +29,7 @@ public class bullet_b5_1_1 : MonoBehaviour
 			graze_flag = 1;
 			cnt = 0;
         	e12_2_sub_bl_pool.Release (gameObject);
+        	return;
          }
          cnt ++;
 

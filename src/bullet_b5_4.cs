@@ -87,6 +87,7 @@ public class bullet_b5_4 : MonoBehaviour
 			graze_flag = 1;
 
         	e12_bl_pool.Release (gameObject);
+        	return;
          }
 		   
 		cnt ++;

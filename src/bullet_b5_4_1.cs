@@ -27,6 +27,7 @@ public class bullet_b5_4_1 : MonoBehaviour
 			graze_flag = 1;
 			cnt = 0;
         	e12_sub_bl_pool.Release (gameObject);
+        	return;
          }
          cnt ++;
 

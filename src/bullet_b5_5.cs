@@ -61,6 +61,7 @@ public class bullet_b5_5 : MonoBehaviour
 			graze_flag = 1;
 
         	e12_1_bl_pool.Release (gameObject);
+        	return;
          }
 		   
 		cnt ++;

@@ -27,6 +27,7 @@ public class bullet_b5_5_1 : MonoBehaviour
 			graze_flag = 1;
 			cnt = 0;
         	e12_1_sub_bl_pool.Release (gameObject);
+        	return;
          }
          cnt ++;
 

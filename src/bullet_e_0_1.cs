@@ -158,7 +158,7 @@ public class bullet_e_0_1 : MonoBehaviour
 				cnt = 0;
 			}
 			
-			if (speed > 0f){
+			if (speed > GM.instance.e_bl_base_spd * 0.11f){
 				speed -= GM.instance.e_bl_base_spd * 0.11f;
 			}else{
 				speed = 0f;
@@ -188,7 +188,7 @@ public class bullet_e_0_1 : MonoBehaviour
 				cnt = 0;
 			}
 			
-			if (speed > 0f){
+			if (speed > GM.instance.e_bl_base_spd * 0.11f){
 				speed -= GM.instance.e_bl_base_spd * 0.11f;
 			}else{
 				speed = 0f;
@@ -418,10 +418,10 @@ public class bullet_e_0_1 : MonoBehaviour
 			}
 		}
 		
-		// cnt and the graze check run after a release too, so a released bullet still advances one
-		// frame; the release paths set cnt to 0 first, which leaves it at 1.
+		// cnt runs after a release too, so a released bullet still advances one frame; the release
+		// paths set cnt to 0 first, which leaves it at 1. A released bullet counts no graze.
 		cnt++;
-		graze_add();
+		if(gameObject.activeSelf) graze_add();
 		
 	}
 

@@ -44,7 +44,7 @@ public class char_move : MonoBehaviour
             x /= 2;
             y /= 2;
         }
-        if ((Input.GetKey(KeyCode.RightArrow) && Input.GetKey(KeyCode.UpArrow)) || (Input.GetKey(KeyCode.LeftArrow) && Input.GetKey(KeyCode.UpArrow)) || (Input.GetKey(KeyCode.RightArrow) && Input.GetKey(KeyCode.DownArrow)) || (Input.GetKey(KeyCode.LeftArrow) && Input.GetKey(KeyCode.DownArrow)))
+        if (x != 0 && y != 0)
         {
             // Dividing both axes by about the square root of 2 keeps diagonal speed near the
             // single-axis speed: 238/1.414 on each axis gives about 238 overall.

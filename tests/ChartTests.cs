@@ -9,6 +9,13 @@ public class ChartTests : Play
 {
     static int live(string name) => Engine.objects.Count(game_object => game_object.activeSelf && game_object.name == name + "(Clone)");
 
+    // Within the 30 units of a graze.
+    static bool near_ship(Vector3 at)
+    {
+        float dx = at.x - gm.char_position.x, dy = at.y - gm.char_position.y;
+        return dx * dx + dy * dy <= 900;
+    }
+
     static void run_to(int count)
     {
         while (gm.count < count) Engine.Frame();
@@ -102,6 +109,23 @@ public class ChartTests : Play
         Assert.Equal(0, gm.graze);
         run_to(400);
         Assert.True(gm.graze > 0);
+
+        // Chart 21's bullets leave trails of pieces that stay a while. A bullet or piece counts
+        // its graze once, and none when it times out or a hit clears it near the ship.
+        start("MAIN");
+        // The same run each time, one that takes bullets and pieces of every kind past the ship.
+        UnityEngine.Random.InitState(3);
+        gm.bl_pattern = 21;
+        gm.enemyHP = 2000;
+        var near = new HashSet<GameObject>();
+        while (gm.count < 1500)
+        {
+            int graze = gm.graze;
+            Engine.Frame();
+            var now = Scenes.on_field().Where(bullet => bullet.tag == "enemy_bullet" && near_ship(bullet.transform.position)).ToHashSet();
+            Assert.True(gm.graze - graze <= now.Count(bullet => !near.Contains(bullet)), $"count {gm.count}: graze {graze} -> {gm.graze}");
+            near = now;
+        }
     }
 
     [Fact]
