@@ -7,7 +7,7 @@ using Xunit;
 
 public class ChartTests : Play
 {
-    static int live(string name) => Engine.objects.Count(game_object => game_object.activeSelf && game_object.name == name + "(Clone)");
+    static int live(string name) => Scenes.on_field().Count(game_object => game_object.name == name + "(Clone)");
 
     // Within the 30 units of a graze.
     static bool near_ship(Vector3 at)
@@ -81,7 +81,7 @@ public class ChartTests : Play
         start("MAIN");
         gm.bl_pattern = 16;
         run_to(260);
-        var star = Engine.objects.Where(game_object => game_object.activeSelf && game_object.name == "bullet_enemy_7(Clone)").ToArray();
+        var star = Scenes.on_field().Where(game_object => game_object.name == "bullet_enemy_7(Clone)").ToArray();
         Assert.Equal(80, star.Length);
         Assert.Contains(star, bullet => bullet.transform.position.y < 550 - 100);
         Assert.Contains(star, bullet => bullet.transform.position.x < 395 - 100);
