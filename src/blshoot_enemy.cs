@@ -859,7 +859,7 @@ public class blshoot_enemy : MonoBehaviour
 					var bl_obj = e3_bl_pool.Get();
 					// These spawn at the rigidbody position rather than the transform. Between
 					// physics steps the two can differ.
-					bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+					bl_obj.transform.position = rb2d_e.position;
 					bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 				}
 			}
@@ -923,7 +923,7 @@ public class blshoot_enemy : MonoBehaviour
                 {
                     GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num + 180 * i / 15);
                     var bl_obj = e5_bl_pool.Get();
-                    bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+                    bl_obj.transform.position = rb2d_e.position;
                     bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
                 }
             }
@@ -937,7 +937,7 @@ public class blshoot_enemy : MonoBehaviour
               vangle.y = -transform.position.y + GM.instance.char_position.y;
               GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, Mathf.Atan2(vangle.y, vangle.x) * 90 / Mathf.PI);
               var bl_obj = e10_bl_pool.Get();
-              bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+              bl_obj.transform.position = rb2d_e.position;
               bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
             }
 
@@ -948,7 +948,7 @@ public class blshoot_enemy : MonoBehaviour
                 vangle.y = -transform.position.y + GM.instance.char_position.y;
                 GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, Mathf.Atan2(vangle.y, vangle.x) * 90 / Mathf.PI);
                 var bl_obj = e10_bl_pool.Get();
-                bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+                bl_obj.transform.position = rb2d_e.position;
                 bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
             }
         }
@@ -1119,7 +1119,7 @@ public class blshoot_enemy : MonoBehaviour
 				vangle.y = -transform.position.y + GM.instance.char_position.y;
 				GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, Mathf.Atan2(vangle.y, vangle.x) * 90 / Mathf.PI);
 				var bl_obj = e5_bl_pool.Get();
-				bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+				bl_obj.transform.position = rb2d_e.position;
 				bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 			}
 			if (GM.instance.count >= 180 && GM.instance.enemyHP < 1000 && GM.instance.count % 60 == 0)
@@ -1128,7 +1128,7 @@ public class blshoot_enemy : MonoBehaviour
 				vangle.y = -transform.position.y + GM.instance.char_position.y;
 				GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, Mathf.Atan2(vangle.y, vangle.x) * 90 / Mathf.PI);
 				var bl_obj = e5_bl_pool.Get();
-				bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+				bl_obj.transform.position = rb2d_e.position;
 				bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 			}
 		}
@@ -1194,7 +1194,7 @@ public class blshoot_enemy : MonoBehaviour
 				b_position.x = rnd_num_2;
 				b_position.y = 650;
 				var bl_obj = e1_bl_pool.Get();
-				bl_obj.transform.position = (UnityEngine.Vector3)b_position;
+				bl_obj.transform.position = b_position;
 				bl_obj.transform.eulerAngles = new UnityEngine.Vector3(0, 0, 120 + 10 + rnd_num);
 			}
 
@@ -1207,7 +1207,7 @@ public class blshoot_enemy : MonoBehaviour
 				b_position.x = rnd_num_2;
 				b_position.y = 650;
 				var bl_obj = e16_1_bl_pool.Get();
-				bl_obj.transform.position = (UnityEngine.Vector3)b_position;
+				bl_obj.transform.position = b_position;
 				bl_obj.transform.eulerAngles = new UnityEngine.Vector3(0, 0, 120 + 10 + rnd_num);
 			}
 		}
@@ -1224,7 +1224,7 @@ public class blshoot_enemy : MonoBehaviour
 				b_position.x = rb2d_e.position.x + size * Mathf.Sin(2 * ((GM.instance.count * 4) % 360) * Mathf.PI / 180);
 				b_position.y = rb2d_e.position.y + size * Mathf.Sin(3 * ((GM.instance.count * 4) % 360) * Mathf.PI / 180);
 				var bl_obj = e10_bl_pool.Get();
-				bl_obj.transform.position = (UnityEngine.Vector3)b_position;
+				bl_obj.transform.position = b_position;
 				bl_obj.transform.eulerAngles = new UnityEngine.Vector3(0, 0, 0);
 			}
 		}
@@ -1302,7 +1302,7 @@ public class blshoot_enemy : MonoBehaviour
 				vangle.y = -transform.position.y + GM.instance.char_position.y;
 				GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, Mathf.Atan2(vangle.y, vangle.x) * 90 / Mathf.PI);
 				var bl_obj = e5_bl_pool.Get();
-				bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+				bl_obj.transform.position = rb2d_e.position;
 				bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 			}
 
@@ -1312,7 +1312,7 @@ public class blshoot_enemy : MonoBehaviour
 				vangle.y = -transform.position.y + GM.instance.char_position.y;
 				GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, Mathf.Atan2(vangle.y, vangle.x) * 90 / Mathf.PI);
 				var bl_obj = e5_bl_pool.Get();
-				bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+				bl_obj.transform.position = rb2d_e.position;
 				bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 			}
 		}
@@ -1461,7 +1461,7 @@ public class blshoot_enemy : MonoBehaviour
 					for (int i = 0; i < 4; i++)
 					{
 						GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num + 45 - 30 * i);
-						GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+						GameObject.Instantiate(lz_enemy_line_1, rb2d_e.position, GM.instance.e_bl_angle);
 					}
 
 				} else
@@ -1469,7 +1469,7 @@ public class blshoot_enemy : MonoBehaviour
 					for (int i = 0; i < 5; i++)
 					{
 						GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num + 50 - 25 * i);
-						GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+						GameObject.Instantiate(lz_enemy_line_1, rb2d_e.position, GM.instance.e_bl_angle);
 					}
 				}
 			}
@@ -1610,21 +1610,21 @@ public class blshoot_enemy : MonoBehaviour
 				if(GM.instance.count == 240)
                 {
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -90);
-					GameObject.Instantiate(lz_enemy_line_2, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_2, rb2d_e.position, GM.instance.e_bl_angle);
 				}
 				if(GM.instance.count == 480)
                 {
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 90);
-					GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_1, rb2d_e.position, GM.instance.e_bl_angle);
 				}
 				if(GM.instance.count > 480 && GM.instance.count % 480 == 0)
                 {
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 90);
-					GameObject.Instantiate(lz_enemy_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_1, rb2d_e.position, GM.instance.e_bl_angle);
 				} else if (GM.instance.count > 480 && GM.instance.count % 480 == 240)
                 {
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -90);
-					GameObject.Instantiate(lz_enemy_2, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_2, rb2d_e.position, GM.instance.e_bl_angle);
 				}
 			}
 
@@ -1637,24 +1637,24 @@ public class blshoot_enemy : MonoBehaviour
 				if ((pt_flag == 0 || pt_flag == 1) && GM.instance.count % 480 == 0)
 				{
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 90);
-					GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_1, rb2d_e.position, GM.instance.e_bl_angle);
 					pt_flag++;
 				}
 				else if ((pt_flag == 0 || pt_flag == 1) && GM.instance.count % 480 == 240)
 				{
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -90);
-					GameObject.Instantiate(lz_enemy_line_2, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_2, rb2d_e.position, GM.instance.e_bl_angle);
 					pt_flag++;
 				}
 				else if (GM.instance.count > 480 && GM.instance.count % 480 == 0)
 				{
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 90);
-					GameObject.Instantiate(lz_enemy_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_1, rb2d_e.position, GM.instance.e_bl_angle);
 				}
 				else if (GM.instance.count > 480 && GM.instance.count % 480 == 240)
 				{
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -90);
-					GameObject.Instantiate(lz_enemy_2, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_2, rb2d_e.position, GM.instance.e_bl_angle);
 				}
 			}
 
@@ -1665,32 +1665,32 @@ public class blshoot_enemy : MonoBehaviour
 				if ((pt_flag == 2 || pt_flag == 3) && GM.instance.count % 480 == 0)
 				{
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 0);
-					GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_1, rb2d_e.position, GM.instance.e_bl_angle);
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 90);
-					GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_1, rb2d_e.position, GM.instance.e_bl_angle);
 					pt_flag++;
 				}
 				else if ((pt_flag == 2 || pt_flag == 3) && GM.instance.count % 480 == 240)
 				{
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 0);
-					GameObject.Instantiate(lz_enemy_line_2, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_2, rb2d_e.position, GM.instance.e_bl_angle);
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -90);
-					GameObject.Instantiate(lz_enemy_line_2, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_2, rb2d_e.position, GM.instance.e_bl_angle);
 					pt_flag++;
 				}
 				else if (GM.instance.count > 480 && GM.instance.count % 480 == 0)
 				{
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 0);
-					GameObject.Instantiate(lz_enemy_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_1, rb2d_e.position, GM.instance.e_bl_angle);
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 90);
-					GameObject.Instantiate(lz_enemy_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_1, rb2d_e.position, GM.instance.e_bl_angle);
 				}
 				else if (GM.instance.count > 480 && GM.instance.count % 480 == 240)
 				{
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 0);
-					GameObject.Instantiate(lz_enemy_2, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_2, rb2d_e.position, GM.instance.e_bl_angle);
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -90);
-					GameObject.Instantiate(lz_enemy_2, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_2, rb2d_e.position, GM.instance.e_bl_angle);
 				}
 			}
 
@@ -1699,32 +1699,32 @@ public class blshoot_enemy : MonoBehaviour
 				if ((pt_flag == 4 || pt_flag == 5) && GM.instance.count % 480 == 0)
 				{
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 0);
-					GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_1, rb2d_e.position, GM.instance.e_bl_angle);
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 90);
-					GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_1, rb2d_e.position, GM.instance.e_bl_angle);
 					pt_flag++;
 				}
 				else if ((pt_flag == 4 || pt_flag == 5) && GM.instance.count % 480 == 240)
 				{
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 0);
-					GameObject.Instantiate(lz_enemy_line_2, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_2, rb2d_e.position, GM.instance.e_bl_angle);
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -90);
-					GameObject.Instantiate(lz_enemy_line_2, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_2, rb2d_e.position, GM.instance.e_bl_angle);
 					pt_flag++;
 				}
 				else if (GM.instance.count > 480 && GM.instance.count % 480 == 0)
 				{
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 0);
-					GameObject.Instantiate(lz_enemy_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_1, rb2d_e.position, GM.instance.e_bl_angle);
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 90);
-					GameObject.Instantiate(lz_enemy_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_1, rb2d_e.position, GM.instance.e_bl_angle);
 				}
 				else if (GM.instance.count > 480 && GM.instance.count % 480 == 240)
 				{
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 0);
-					GameObject.Instantiate(lz_enemy_2, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_2, rb2d_e.position, GM.instance.e_bl_angle);
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -90);
-					GameObject.Instantiate(lz_enemy_2, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_2, rb2d_e.position, GM.instance.e_bl_angle);
 				}
 			}
 		}
@@ -1769,9 +1769,9 @@ public class blshoot_enemy : MonoBehaviour
 			if (GM.instance.count == 180)
 			{
 				GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 90);
-				GameObject.Instantiate(lz_enemy_2, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+				GameObject.Instantiate(lz_enemy_2, rb2d_e.position, GM.instance.e_bl_angle);
 				GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 270);
-				GameObject.Instantiate(lz_enemy_2, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+				GameObject.Instantiate(lz_enemy_2, rb2d_e.position, GM.instance.e_bl_angle);
 			}
 
 			if (GM.instance.count >= 180 && GM.instance.count % pattern_hp[0] == 0)
@@ -1797,7 +1797,7 @@ public class blshoot_enemy : MonoBehaviour
 				// This angle uses the full Atan2 in degrees (90 × 2 / PI), unlike the halved
 				// bullet angles. The -90 turns it across the away-from-player line.
 				GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num - 90 + Mathf.Atan2(vangle.y, vangle.x) * 90 * 2 / Mathf.PI);
-				GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+				GameObject.Instantiate(lz_enemy_line_1, rb2d_e.position, GM.instance.e_bl_angle);
 			}
 
 			// This restore runs on every frame before 180, on the frame where count %
@@ -1865,9 +1865,9 @@ public class blshoot_enemy : MonoBehaviour
 			if (GM.instance.count == 180)
 			{
 				GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 90);
-				GameObject.Instantiate(lz_enemy_2, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+				GameObject.Instantiate(lz_enemy_2, rb2d_e.position, GM.instance.e_bl_angle);
 				GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 270);
-				GameObject.Instantiate(lz_enemy_2, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+				GameObject.Instantiate(lz_enemy_2, rb2d_e.position, GM.instance.e_bl_angle);
 			}
 
 			if (GM.instance.count >= 180 && GM.instance.count % pattern_hp[0] == 0)
@@ -1891,7 +1891,7 @@ public class blshoot_enemy : MonoBehaviour
 				vangle.x = transform.position.x - GM.instance.char_position.x;
 				vangle.y = transform.position.y - GM.instance.char_position.y;
 				GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num - 90 + Mathf.Atan2(vangle.y, vangle.x) * 90 * 2 / Mathf.PI);
-				GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+				GameObject.Instantiate(lz_enemy_line_1, rb2d_e.position, GM.instance.e_bl_angle);
 			}
 
 			if(GM.instance.enemyHP < 4000 && GM.instance.enemyHP >= 1000)
@@ -1905,7 +1905,7 @@ public class blshoot_enemy : MonoBehaviour
 					vangle.x = transform.position.x - GM.instance.char_position.x;
 					vangle.y = transform.position.y - GM.instance.char_position.y;
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num - 90 + Mathf.Atan2(vangle.y, vangle.x) * 90 * 2 / Mathf.PI);
-					GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_1, rb2d_e.position, GM.instance.e_bl_angle);
 				}
 				else if(GM.instance.count >= 180 && GM.instance.count % 5 == 0 && (GM.instance.count % 600) < 50)
                 {
@@ -1913,9 +1913,9 @@ public class blshoot_enemy : MonoBehaviour
 					// frames, mirrored about rnd_num_2. The pair opens 18 degrees per step. For
 					// example, remainder 10 gives +45 and -45 around rnd_num_2.
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num_2 + GM.instance.count % 600 / 5 * 18 + 9);
-					GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_1, rb2d_e.position, GM.instance.e_bl_angle);
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num_2 - 9 - GM.instance.count % 600 / 5 * 18);
-					GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_1, rb2d_e.position, GM.instance.e_bl_angle);
 				}
 			}
 
@@ -1929,14 +1929,14 @@ public class blshoot_enemy : MonoBehaviour
 					vangle.x = transform.position.x - GM.instance.char_position.x;
 					vangle.y = transform.position.y - GM.instance.char_position.y;
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num - 90 + Mathf.Atan2(vangle.y, vangle.x) * 90 * 2 / Mathf.PI);
-					GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_1, rb2d_e.position, GM.instance.e_bl_angle);
 				}
 				else if (GM.instance.count >= 180 && GM.instance.count % 5 == 0 && (GM.instance.count % 120) < 50)
 				{
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num_2 + GM.instance.count % 120 / 5 * 18 + 9);
-					GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_1, rb2d_e.position, GM.instance.e_bl_angle);
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num_2 - 9 - GM.instance.count % 120 / 5 * 18);
-					GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)rb2d_e.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_1, rb2d_e.position, GM.instance.e_bl_angle);
 				}
 			}
 
@@ -1959,7 +1959,7 @@ public class blshoot_enemy : MonoBehaviour
                     {
 						GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -90 - 16 + rnd_num + (i * 8));
 						var bl_obj = e12_bl_pool.Get();
-						bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+						bl_obj.transform.position = rb2d_e.position;
 						bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 					}
                 }
@@ -1972,7 +1972,7 @@ public class blshoot_enemy : MonoBehaviour
 					{
 						GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -16 + rnd_num + (i * 8));
 						var bl_obj = e12_bl_pool.Get();
-						bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+						bl_obj.transform.position = rb2d_e.position;
 						bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 					}
 				}
@@ -1990,7 +1990,7 @@ public class blshoot_enemy : MonoBehaviour
 						{
 							GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num + 15 + (i * 10) + Mathf.Atan2(vangle.y, vangle.x) * 90 / Mathf.PI);
 							var bl_obj = e12_1_bl_pool.Get();
-							bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+							bl_obj.transform.position = rb2d_e.position;
 							bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 						}
 					}
@@ -2007,7 +2007,7 @@ public class blshoot_enemy : MonoBehaviour
 						{
 							GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num + 15 + (i * 10) + Mathf.Atan2(vangle.y, vangle.x) * 90 / Mathf.PI);
 							var bl_obj = e12_1_bl_pool.Get();
-							bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+							bl_obj.transform.position = rb2d_e.position;
 							bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 						}
 					}
@@ -2023,7 +2023,7 @@ public class blshoot_enemy : MonoBehaviour
 						{
 							GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num + 15 + (i * 10) + Mathf.Atan2(vangle.y, vangle.x) * 90 / Mathf.PI);
 							var bl_obj = e12_1_bl_pool.Get();
-							bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+							bl_obj.transform.position = rb2d_e.position;
 							bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 						}
 					}
@@ -2041,7 +2041,7 @@ public class blshoot_enemy : MonoBehaviour
 						{
 							GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -90 - 16 + rnd_num + (i * 8));
 							var bl_obj = e12_2_bl_pool.Get();
-							bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+							bl_obj.transform.position = rb2d_e.position;
 							bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 						}
 					}
@@ -2054,7 +2054,7 @@ public class blshoot_enemy : MonoBehaviour
 						{
 							GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -16 + rnd_num + (i * 8));
 							var bl_obj = e12_2_bl_pool.Get();
-							bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+							bl_obj.transform.position = rb2d_e.position;
 							bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 						}
 					}
@@ -2084,7 +2084,7 @@ public class blshoot_enemy : MonoBehaviour
 								rnd_num = UnityEngine.Random.Range(-3, 3);
 								GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -90 + rnd_num + i * 6);
 								var bl_obj = e1_bl_pool.Get();
-								bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+								bl_obj.transform.position = rb2d_e.position;
 								bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 							}
 						}
@@ -2099,7 +2099,7 @@ public class blshoot_enemy : MonoBehaviour
 								rnd_num = UnityEngine.Random.Range(-6, 6);
 								GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -90 + rnd_num + i * 9);
 								var bl_obj = e17_bl_pool.Get();
-								bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+								bl_obj.transform.position = rb2d_e.position;
 								bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 							}
 						}
@@ -2117,7 +2117,7 @@ public class blshoot_enemy : MonoBehaviour
 								rnd_num = UnityEngine.Random.Range(-4, 4);
 								GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -90 + rnd_num + i * 9);
 								var bl_obj = e1_bl_pool.Get();
-								bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+								bl_obj.transform.position = rb2d_e.position;
 								bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 							}
 							if ((GM.instance.count - 180) % 1440 == i * 4 && (GM.instance.count - 180) % 720 < 600)
@@ -2126,7 +2126,7 @@ public class blshoot_enemy : MonoBehaviour
 								rnd_num = UnityEngine.Random.Range(-7, 7);
 								GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num - i * 12);
 								var bl_obj = e17_bl_pool.Get();
-								bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+								bl_obj.transform.position = rb2d_e.position;
 								bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 							}
 						}
@@ -2141,7 +2141,7 @@ public class blshoot_enemy : MonoBehaviour
 								rnd_num = UnityEngine.Random.Range(-3, 3);
 								GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -90 + rnd_num + i * 6);
 								var bl_obj = e1_bl_pool.Get();
-								bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+								bl_obj.transform.position = rb2d_e.position;
 								bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 							}
 							if ((GM.instance.count - 180) % 1440 == i * 2 && (GM.instance.count - 180) % 720 < 600)
@@ -2150,7 +2150,7 @@ public class blshoot_enemy : MonoBehaviour
 								rnd_num = UnityEngine.Random.Range(-6, 6);
 								GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num - i * 6);
 								var bl_obj = e17_bl_pool.Get();
-								bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+								bl_obj.transform.position = rb2d_e.position;
 								bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 							}
 						}
@@ -2170,7 +2170,7 @@ public class blshoot_enemy : MonoBehaviour
 								rnd_num = UnityEngine.Random.Range(-3, 3);
 								GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num - i * 6);
 								var bl_obj = e1_bl_pool.Get();
-								bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+								bl_obj.transform.position = rb2d_e.position;
 								bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 							}
 						}
@@ -2185,7 +2185,7 @@ public class blshoot_enemy : MonoBehaviour
 								rnd_num = UnityEngine.Random.Range(-6, 6);
 								GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num - i * 9);
 								var bl_obj = e17_bl_pool.Get();
-								bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+								bl_obj.transform.position = rb2d_e.position;
 								bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 							}
 						}
@@ -2200,7 +2200,7 @@ public class blshoot_enemy : MonoBehaviour
 								rnd_num = UnityEngine.Random.Range(-4, 4);
 								GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num - i * 9);
 								var bl_obj = e1_bl_pool.Get();
-								bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+								bl_obj.transform.position = rb2d_e.position;
 								bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 							}
 							if ((GM.instance.count - 180) % 1440 == 720 + i * 4 && (GM.instance.count - 180) % 720 < 600)
@@ -2209,7 +2209,7 @@ public class blshoot_enemy : MonoBehaviour
 								rnd_num = UnityEngine.Random.Range(-7, 7);
 								GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -90 + rnd_num + i * 12);
 								var bl_obj = e17_bl_pool.Get();
-								bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+								bl_obj.transform.position = rb2d_e.position;
 								bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 							}
 						}
@@ -2224,7 +2224,7 @@ public class blshoot_enemy : MonoBehaviour
 								rnd_num = UnityEngine.Random.Range(-3, 3);
 								GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, rnd_num - i * 6);
 								var bl_obj = e1_bl_pool.Get();
-								bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+								bl_obj.transform.position = rb2d_e.position;
 								bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 							}
 							if ((GM.instance.count - 180) % 1440 == 720 + i * 2 && (GM.instance.count - 180) % 720 < 600)
@@ -2233,7 +2233,7 @@ public class blshoot_enemy : MonoBehaviour
 								rnd_num = UnityEngine.Random.Range(-6, 6);
 								GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -90 + rnd_num + i * 6);
 								var bl_obj = e17_bl_pool.Get();
-								bl_obj.transform.position = (UnityEngine.Vector3)rb2d_e.position;
+								bl_obj.transform.position = rb2d_e.position;
 								bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 							}
 						}
@@ -2336,7 +2336,7 @@ public class blshoot_enemy : MonoBehaviour
 							GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -45);
 							b_position = new Vector2(180 + rnd_num + 17 * i, 700);
 							var bl_obj = e16_1_bl_pool.Get();
-							bl_obj.transform.position = (UnityEngine.Vector3)b_position;
+							bl_obj.transform.position = b_position;
 							bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 						}
 					}
@@ -2349,7 +2349,7 @@ public class blshoot_enemy : MonoBehaviour
 							GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -45);
 							b_position = new Vector2(180 + rnd_num + 21 * i, 700);
 							var bl_obj = e1_bl_pool.Get();
-							bl_obj.transform.position = (UnityEngine.Vector3)b_position;
+							bl_obj.transform.position = b_position;
 							bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 						}
 					}
@@ -2362,7 +2362,7 @@ public class blshoot_enemy : MonoBehaviour
 							GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -45);
 							b_position = new Vector2(180 + rnd_num + 46 * i, 700);
 							var bl_obj = e24_bl_pool.Get();
-							bl_obj.transform.position = (UnityEngine.Vector3)b_position;
+							bl_obj.transform.position = b_position;
 							bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 						}
 					}
@@ -2378,7 +2378,7 @@ public class blshoot_enemy : MonoBehaviour
 							GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -45);
 							b_position = new Vector2(180 + rnd_num + 17 * i, 700);
 							var bl_obj = e16_1_bl_pool.Get();
-							bl_obj.transform.position = (UnityEngine.Vector3)b_position;
+							bl_obj.transform.position = b_position;
 							bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 						}
 					}
@@ -2391,7 +2391,7 @@ public class blshoot_enemy : MonoBehaviour
 							GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -45);
 							b_position = new Vector2(180 + rnd_num + 21 * i, 700);
 							var bl_obj = e1_bl_pool.Get();
-							bl_obj.transform.position = (UnityEngine.Vector3)b_position;
+							bl_obj.transform.position = b_position;
 							bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 						}
 					}
@@ -2404,7 +2404,7 @@ public class blshoot_enemy : MonoBehaviour
 							GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -45);
 							b_position = new Vector2(180 + rnd_num + 46 * i, 700);
 							var bl_obj = e24_bl_pool.Get();
-							bl_obj.transform.position = (UnityEngine.Vector3)b_position;
+							bl_obj.transform.position = b_position;
 							bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 						}
 					}
@@ -2475,7 +2475,7 @@ public class blshoot_enemy : MonoBehaviour
 					b_position.x = 395 + size * Mathf.Cos(i * 10 * Mathf.PI / 180);
 					b_position.y = 250 + size * Mathf.Sin(i * 10 * Mathf.PI / 180);
 					var bl_obj = e17_bl_pool.Get();
-					bl_obj.transform.position = (UnityEngine.Vector3)b_position;
+					bl_obj.transform.position = b_position;
 					bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 				}
 			}
@@ -2534,7 +2534,7 @@ public class blshoot_enemy : MonoBehaviour
 						GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, -90 + (pt_flag * 20) / 2);
 						b_position.x = 395 + size * Mathf.Cos(pt_flag * 10 * Mathf.PI / 180);
 						b_position.y = 250 + size * Mathf.Sin(pt_flag * 10 * Mathf.PI / 180);
-						GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)b_position, GM.instance.e_bl_angle);
+						GameObject.Instantiate(lz_enemy_line_1, b_position, GM.instance.e_bl_angle);
 						pt_flag ++;
 						if(pt_flag > 36)
 						{
@@ -2549,7 +2549,7 @@ public class blshoot_enemy : MonoBehaviour
 						GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 90 - (pt_flag * 20) / 2);
 						b_position.x = 395 + size * (-1) * Mathf.Cos(pt_flag * 10 * Mathf.PI / 180);
 						b_position.y = 250 + size * Mathf.Sin(pt_flag * 10 * Mathf.PI / 180);
-						GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)b_position, GM.instance.e_bl_angle);
+						GameObject.Instantiate(lz_enemy_line_1, b_position, GM.instance.e_bl_angle);
 						pt_flag ++;
 						if(pt_flag > 36)
 						{
@@ -2570,7 +2570,7 @@ public class blshoot_enemy : MonoBehaviour
 							b_position.x = 395 + size * Mathf.Cos(pt_flag3 * 10 * Mathf.PI / 180);
 							b_position.y = 250 + size * Mathf.Sin(pt_flag3 * 10 * Mathf.PI / 180);
 							var bl_obj = e8_bl_pool.Get();
-							bl_obj.transform.position = (UnityEngine.Vector3)b_position;
+							bl_obj.transform.position = b_position;
 							bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 						}
 						for (int i = 0; i < 3; i++)
@@ -2579,7 +2579,7 @@ public class blshoot_enemy : MonoBehaviour
 							b_position.x = 395 + size * (-1) * Mathf.Cos(pt_flag3 * 10 * Mathf.PI / 180);
 							b_position.y = 250 + size * Mathf.Sin(pt_flag3 * 10 * Mathf.PI / 180);
 							var bl_obj = e8_bl_pool.Get();
-							bl_obj.transform.position = (UnityEngine.Vector3)b_position;
+							bl_obj.transform.position = b_position;
 							bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 						}
 						pt_flag3 ++;
@@ -2600,7 +2600,7 @@ public class blshoot_enemy : MonoBehaviour
 							b_position.x = 395 + size * Mathf.Cos(pt_flag3 * 10 * Mathf.PI / 180);
 							b_position.y = 250 + size * Mathf.Sin(pt_flag3 * 10 * Mathf.PI / 180);
 							var bl_obj = e8_bl_pool.Get();
-							bl_obj.transform.position = (UnityEngine.Vector3)b_position;
+							bl_obj.transform.position = b_position;
 							bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 						}
 						for (int i = 0; i < 3; i++)
@@ -2609,7 +2609,7 @@ public class blshoot_enemy : MonoBehaviour
 							b_position.x = 395 + size * (-1) * Mathf.Cos(pt_flag3 * 10 * Mathf.PI / 180);
 							b_position.y = 250 + size * Mathf.Sin(pt_flag3 * 10 * Mathf.PI / 180);
 							var bl_obj = e8_bl_pool.Get();
-							bl_obj.transform.position = (UnityEngine.Vector3)b_position;
+							bl_obj.transform.position = b_position;
 							bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 						}
 						pt_flag3++;
@@ -2630,7 +2630,7 @@ public class blshoot_enemy : MonoBehaviour
 							b_position.x = 395 + size * Mathf.Cos(pt_flag3 * 10 * Mathf.PI / 180);
 							b_position.y = 250 + size * Mathf.Sin(pt_flag3 * 10 * Mathf.PI / 180);
 							var bl_obj = e8_bl_pool.Get();
-							bl_obj.transform.position = (UnityEngine.Vector3)b_position;
+							bl_obj.transform.position = b_position;
 							bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 						}
 						for (int i = 0; i < 4; i++)
@@ -2639,7 +2639,7 @@ public class blshoot_enemy : MonoBehaviour
 							b_position.x = 395 + size * (-1) * Mathf.Cos(pt_flag3 * 10 * Mathf.PI / 180);
 							b_position.y = 250 + size * Mathf.Sin(pt_flag3 * 10 * Mathf.PI / 180);
 							var bl_obj = e8_bl_pool.Get();
-							bl_obj.transform.position = (UnityEngine.Vector3)b_position;
+							bl_obj.transform.position = b_position;
 							bl_obj.transform.eulerAngles = GM.instance.e_bl_angle.eulerAngles;
 						}
 						pt_flag3++;
@@ -2785,7 +2785,7 @@ public class blshoot_enemy : MonoBehaviour
 				for (int i = 0; i < 64; i++)
 				{
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 360f * i / 64f);
-					GameObject.Instantiate(lz_enemy_line_1, (UnityEngine.Vector3)gameObject.transform.position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_1, gameObject.transform.position, GM.instance.e_bl_angle);
 				}
 			}
 
@@ -2796,7 +2796,7 @@ public class blshoot_enemy : MonoBehaviour
 					for(int i = 0; i < 8; i++)
                     {
 						GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, pt_flag % 8 * 45f / 8f + 360f * i / 8f);
-						GameObject.Instantiate(lz_enemy_3, (UnityEngine.Vector3)gameObject.transform.position, GM.instance.e_bl_angle);
+						GameObject.Instantiate(lz_enemy_3, gameObject.transform.position, GM.instance.e_bl_angle);
 					}
 					pt_flag++;
 				}
@@ -2820,7 +2820,7 @@ public class blshoot_enemy : MonoBehaviour
 				{
 					b_position = new Vector2(GM.instance.char_position.x, 40);
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 180);
-					GameObject.Instantiate(lz_enemy_line_2, (UnityEngine.Vector3)b_position, GM.instance.e_bl_angle);
+					GameObject.Instantiate(lz_enemy_line_2, b_position, GM.instance.e_bl_angle);
 				}
 			}
 		}
