@@ -1291,7 +1291,7 @@ public class blshoot_enemy : MonoBehaviour
 					GM.instance.e_bl_angle.eulerAngles = new UnityEngine.Vector3(0, 0, 180 * i / 5);
 					var bl_obj_0 = e1_bl_pool.Get();
 					bl_obj_0.transform.position = gameObject.transform.position;
-					bl_obj_0.transform.eulerAngles = new UnityEngine.Vector3(0, 0, -30f + (size * Mathf.Sin(0.0052359877f * GM.instance.count + Mathf.PI) * 180 / Mathf.PI) + 180 * i / 5);
+					bl_obj_0.transform.eulerAngles = new UnityEngine.Vector3(0, 0, -30f + (size * Mathf.Sin(Mathf.PI / 600 * GM.instance.count + Mathf.PI) * 180 / Mathf.PI) + 180 * i / 5);
 				}
 			}
 			// The bands HP < 3000 and HP >= 1000, and HP < 1000, do not overlap, giving one aimed
