@@ -28,7 +28,7 @@ public class blshoot_char : MonoBehaviour
                 {
                     GameObject ch_bl_use = ch_bl_pool.Get();
                     ch_bl_use.transform.position = transform.position;
-                    ch_bl_use.transform.eulerAngles = new Vector3(0.0f, 0.0f, 76 + (float)(i * 7));
+                    ch_bl_use.transform.eulerAngles = new Vector3(0.0f, 0.0f, 76 + i * 7);
                 }
             }
             // With the focus key held the fan narrows to 82 to 98 degrees, spaced 4 degrees apart.
@@ -38,7 +38,7 @@ public class blshoot_char : MonoBehaviour
                 {
                     GameObject ch_bl_use = ch_bl_pool.Get();
                     ch_bl_use.transform.position = transform.position;
-                    ch_bl_use.transform.eulerAngles = new Vector3(0.0f, 0.0f, 82 + (float)(i * 4));
+                    ch_bl_use.transform.eulerAngles = new Vector3(0.0f, 0.0f, 82 + i * 4);
                 }
             }
         }
