@@ -65,16 +65,16 @@ public class blshoot_char : MonoBehaviour
 
     void take_ch_bl(GameObject ch_bl_pooled)
     {
-        ch_bl_pooled.gameObject.SetActive(true);
+        ch_bl_pooled.SetActive(true);
     }
 
     void return_ch_bl(GameObject ch_bl_pooled)
     {
-        ch_bl_pooled.gameObject.SetActive(false);
+        ch_bl_pooled.SetActive(false);
     }
 
     void destroy_ch_bl(GameObject ch_bl_pooled)
     {
-        Destroy(ch_bl_pooled.gameObject);
+        Destroy(ch_bl_pooled);
     }
 }
