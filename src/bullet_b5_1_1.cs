@@ -8,7 +8,6 @@ public class bullet_b5_1_1 : MonoBehaviour
 {
 	public ObjectPool<GameObject> e12_2_sub_bl_pool;
     private float speed;
-	private Vector2 move_delta;
 	private int graze_flag;//1
 	private int cnt;
 

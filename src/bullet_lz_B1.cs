@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 /// </summary>
 public class bullet_lz_B1 : MonoBehaviour
 {
-    long style;
     int cnt;
     int max;
     int rnd_num;
