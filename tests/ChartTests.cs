@@ -1,4 +1,4 @@
-// Jobs 8 and 9: the 30 bullet charts, and the window effects of chart 12.
+// The 30 bullet charts, and the window effects of chart 12.
 using System;
 using System.Collections.Generic;
 using System.Linq;

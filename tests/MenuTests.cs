@@ -1,4 +1,4 @@
-// Jobs 1 to 3: the stage select, the credits and the top screen's rankings.
+// The stage select, the credits and the top screen's rankings.
 using System.Linq;
 using UnityEngine;
 using Xunit;

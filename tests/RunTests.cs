@@ -1,4 +1,4 @@
-// Jobs 10 to 12: the scrolling background, the HUD and the run; and the enemy taking the player's shots.
+// The scrolling background, the HUD and the run; and the enemy taking the player's shots.
 using System.Linq;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// Jobs 4 to 7: moving the ship, shooting, the bomb and being hit.
+// Moving the ship, shooting, the bomb and being hit.
 using System.Linq;
 using UnityEngine;
 using Xunit;
